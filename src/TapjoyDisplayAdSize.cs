@@ -1,0 +1,11 @@
+using UnityEngine;
+using System.ComponentModel;
+#if UNITY_ANDROID
+#endif
+
+public enum TapjoyDisplayAdSize
+{
+		[DescriptionAttribute("320x50")]	SIZE_320X50,
+		[DescriptionAttribute("640x100")]	SIZE_640X100,
+		[DescriptionAttribute("768x90")]	SIZE_768X90
+};
