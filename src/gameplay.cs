@@ -741,7 +741,7 @@ public class gameplay : MonoBehaviour
 
         InvokeRepeating("clearMemory", 2, 15);
 
-        BackgroundAd ad = new BackgroundAd();
+        bgAd ad = new bgAd();
         HintManager.convertHints();
 
         // Arcade shows the start screen and keeps gameStarted false until the first tap; puzzle
@@ -1496,7 +1496,7 @@ public class gameplay : MonoBehaviour
                                     highlightList.Add(staticvars.clickableObjects[selectedIndex - 7]);
                                 }
 
-                                if ((selectedIndex - 1 >= 0) && (!highlightList.Contains(staticvars.clickableObjects[selectedIndex - 1])) && (PathPlanner.prebuildPaths[selectedIndex][1]>0))
+                                if ((selectedIndex - 1 >= 0) && (!highlightList.Contains(staticvars.clickableObjects[selectedIndex - 1])) && (AI.prebuildPaths[selectedIndex][1]>0))
                                 {
                                     highlightList.Add(staticvars.clickableObjects[selectedIndex - 1]);
                                 }
@@ -1506,7 +1506,7 @@ public class gameplay : MonoBehaviour
                                     highlightList.Add(staticvars.clickableObjects[selectedIndex + 7]);
                                 }
 
-                                if ((selectedIndex + 1 < 49) && (!highlightList.Contains(staticvars.clickableObjects[selectedIndex + 1])) && (PathPlanner.prebuildPaths[selectedIndex][0] > 0))
+                                if ((selectedIndex + 1 < 49) && (!highlightList.Contains(staticvars.clickableObjects[selectedIndex + 1])) && (AI.prebuildPaths[selectedIndex][0] > 0))
                                 {
                                     highlightList.Add(staticvars.clickableObjects[selectedIndex + 1]);
                                 }

@@ -51,7 +51,7 @@ public class staticvars : MonoBehaviour
 	public static List<Button3d> clouds = new List<Button3d>();
 	public static System.Random d = new System.Random();
 	
-	public static List<text> textsList = new List<text>();
+	public static List<NumberText> textsList = new List<NumberText>();
 	public static List<Button3d> bugs = new List<Button3d>();
 	private static Vector2[] levelLocked = new Vector2[6] { new Vector2(0.999f,0.25f),new Vector2(0.999f,0.375f),
 															new Vector2(0.875f,0.25f),new Vector2(0.875f,0.25f),

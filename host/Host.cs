@@ -1,0 +1,77 @@
+// The start: does the engine's host part. It builds the scenes the way the scene files would,
+// loads mainmenu, runs frames and takes typed lines from standard input:
+// tap X Y, drag X1 Y1 X2 Y2, key K, wait N (frames), quit. Screen pixels, origin bottom left.
+using System;
+using System.IO;
+using UnityEngine;
+
+public static class Host
+{
+	static void Main()
+	{
+		string root = AppContext.BaseDirectory;
+		while (root != null && !Directory.Exists(Path.Combine(root, "src", "Resources"))) root = Path.GetDirectoryName(root);
+		Start(Path.Combine(root ?? ".", "src", "Resources"), Path.Combine(root ?? ".", "playerprefs.txt"));
+		string line;
+		while ((line = Console.ReadLine()) != null && Run(line)) { }
+	}
+
+	/// <summary>A fresh start of the program: empty engine, the given Resources folder and prefs file, mainmenu loaded.</summary>
+	public static void Start(string resources, string prefs)
+	{
+		Resources.folder = resources;
+		PlayerPrefs.file = prefs;
+		Engine.objects.Clear();
+		Engine.sceneBuilder = Build;
+		Build("mainmenu");
+	}
+
+	/// <summary>What the scene file holds: the camera, the background, the scene's script and, in mainmenu, the billing handler.</summary>
+	public static void Build(string scene)
+	{
+		GameObject camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+		new GameObject("background").AddComponent<GUITexture>();
+		new GameObject(scene).AddComponent(scene);
+		if (scene == "mainmenu") new GameObject("UnibillHandler").AddComponent<InAppManager>();
+	}
+
+	public static bool Run(string line)
+	{
+		string[] w = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+		float[] n = Array.ConvertAll(w, s => { float f; float.TryParse(s, out f); return f; });
+		switch (w.Length == 0 ? "" : w[0])
+		{
+			case "tap":
+				Frame(n[1], n[2], true, false);
+				Frame(n[1], n[2], false, true);
+				break;
+			case "drag":
+				Frame(n[1], n[2], true, false);
+				for (int i = 1; i <= 5; i++) Frame(n[1] + (n[3] - n[1]) * i / 5, n[2] + (n[4] - n[2]) * i / 5, false, false);
+				Frame(n[3], n[4], false, true);
+				break;
+			case "key":
+				Input.key = w[1];
+				Frame(Input.mousePosition.x, Input.mousePosition.y, false, false);
+				Input.key = null;
+				break;
+			case "wait":
+				for (int i = 0; i < n[1]; i++) Frame(Input.mousePosition.x, Input.mousePosition.y, false, false);
+				break;
+			case "quit":
+				return false;
+		}
+		return true;
+	}
+
+	static void Frame(float x, float y, bool press, bool release)
+	{
+		Input.mousePosition = new Vector3(x, y, 0);
+		Input.pressed = press;
+		Input.released = release;
+		Engine.Frame();
+		Input.pressed = Input.released = false;
+	}
+}
