@@ -7,19 +7,21 @@ using UnityEngine;
 
 public static class Host
 {
+	/// <summary>The top of the checkout: the folder that holds src/Resources.</summary>
+	public static string root = AppContext.BaseDirectory;
+
 	static void Main()
 	{
-		string root = AppContext.BaseDirectory;
-		while (root != null && !Directory.Exists(Path.Combine(root, "src", "Resources"))) root = Path.GetDirectoryName(root);
-		Start(Path.Combine(root ?? ".", "src", "Resources"), Path.Combine(root ?? ".", "playerprefs.txt"));
+		Start(Path.Combine(root, "playerprefs.txt"));
 		string line;
 		while ((line = Console.ReadLine()) != null && Run(line)) { }
 	}
 
-	/// <summary>A fresh start of the program: empty engine, the given Resources folder and prefs file, mainmenu loaded.</summary>
-	public static void Start(string resources, string prefs)
+	/// <summary>A fresh start of the program: an empty engine, the given prefs file, mainmenu loaded.</summary>
+	public static void Start(string prefs)
 	{
-		Resources.folder = resources;
+		while (!Directory.Exists(Path.Combine(root, "src", "Resources"))) root = Path.GetDirectoryName(root);
+		Resources.folder = Path.Combine(root, "src", "Resources");
 		PlayerPrefs.file = prefs;
 		Engine.objects.Clear();
 		Engine.sceneBuilder = Build;
