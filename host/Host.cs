@@ -1,6 +1,7 @@
 // The start: does the engine's host part. It builds the scenes the way the scene files would,
 // loads mainmenu, runs frames and takes typed lines from standard input:
 // tap X Y, drag X1 Y1 X2 Y2, key K, wait N (frames), quit. Screen pixels, origin bottom left.
+// A finger lands where it presses: the pointer is there for a frame before the press.
 using System;
 using System.IO;
 using UnityEngine;
@@ -46,10 +47,12 @@ public static class Host
 		switch (w.Length == 0 ? "" : w[0])
 		{
 			case "tap":
+				Frame(n[1], n[2], false, false);
 				Frame(n[1], n[2], true, false);
 				Frame(n[1], n[2], false, true);
 				break;
 			case "drag":
+				Frame(n[1], n[2], false, false);
 				Frame(n[1], n[2], true, false);
 				for (int i = 1; i <= 5; i++) Frame(n[1] + (n[3] - n[1]) * i / 5, n[2] + (n[4] - n[2]) * i / 5, false, false);
 				Frame(n[3], n[4], false, true);
