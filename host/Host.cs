@@ -13,6 +13,8 @@ public static class Host
 
 	static void Main()
 	{
+		// The prefs file sits at the top of the checkout, found as Start finds it.
+		while (!Directory.Exists(Path.Combine(root, "src", "Resources"))) root = Path.GetDirectoryName(root);
 		Start(Path.Combine(root, "playerprefs.txt"));
 		string line;
 		while ((line = Console.ReadLine()) != null && Run(line)) { }

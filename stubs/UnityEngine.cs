@@ -390,7 +390,9 @@ namespace UnityEngine
 		internal object Call(string method)
 		{
 			MethodInfo m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
-			return m == null ? null : m.Invoke(this, null);
+			// As in the engine, an exception in a script's message is logged and the frame goes on.
+			try { return m == null ? null : m.Invoke(this, null); }
+			catch (TargetInvocationException e) { Debug.Log(e.InnerException.GetType().Name + ": " + e.InnerException.Message); return null; }
 		}
 	}
 
