@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -45,6 +46,19 @@ public class Game
 	{
 		Func<int, string> cell = i => (384 + (i % 7 - 3) * 100) + " " + (512 - (i / 7 - 3) * 100);
 		return Do("drag " + cell(from) + " " + cell(to), "wait " + wait);
+	}
+
+	/// <summary>A private field of a scene script, where nothing public shows what the player sees.</summary>
+	public static T Field<T>(MonoBehaviour script, string name)
+	{
+		return (T)script.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(script);
+	}
+
+	/// <summary>The characters a NumberText shows, read back from its letters' textures (either font).</summary>
+	public static string Read(NumberText t)
+	{
+		return new string(t.getLetters().Select(l => SpriteAtlases.chars[Math.Max(Array.IndexOf(SpriteAtlases.textSprite, l.renderer.material.mainTexture),
+			Array.IndexOf(SpriteAtlases.hintTextSprite, l.renderer.material.mainTexture))]).ToArray());
 	}
 
 	public int[] Board() { return staticvars.clickableObjects.Take(49).Select(b => b.tIndex).ToArray(); }

@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -183,7 +182,7 @@ public class MainMenuTests
 	public void BackgroundMovesAndATapPushesTheUfo()
 	{
 		Game g = new Game();
-		Button3d logo = (Button3d)typeof(mainmenu).GetField("Logo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mainmenu.instance);
+		Button3d logo = Game.Field<Button3d>(mainmenu.instance, "Logo");
 		Button3d ufo = B("ufo"), bug = staticvars.bugs[0], cloud = staticvars.clouds[0];
 		float zoom = logo.getFullScale().x;
 		Vector3 u = ufo.getPos(), b = bug.getPos(), c = cloud.getPos();

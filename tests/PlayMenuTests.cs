@@ -6,15 +6,9 @@ using Xunit;
 /// <summary>The gameplay scene's hint menu, tutorial, options and arcade finale, played by taps and drags.</summary>
 public class PlayMenuTests
 {
-	static T Field<T>(string name) { return (T)typeof(gameplay).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(gameplay.instance); }
+	static T Field<T>(string name) { return Game.Field<T>(gameplay.instance, name); }
 
 	static Button3d Tagged(string tag) { return gameplay.buttons.Find(b => b.tag == tag); }
-
-	/// <summary>The letters a NumberText shows, read back from their textures.</summary>
-	static string Shown(NumberText t)
-	{
-		return new string(t.getLetters().Select(l => SpriteAtlases.chars[System.Math.Max(System.Array.IndexOf(SpriteAtlases.textSprite, l.renderer.material.mainTexture), System.Array.IndexOf(SpriteAtlases.hintTextSprite, l.renderer.material.mainTexture))]).ToArray());
-	}
 
 	static int[] Marked() { return gameplay.hintList.Select(b => staticvars.clickableObjects.IndexOf(b)).ToArray(); }
 
@@ -31,14 +25,14 @@ public class PlayMenuTests
 		Game g = new Game().Puzzle(20).Move(43, 42);
 		g.Tap(Tagged("hint"), 60);
 		Assert.Equal(90, Tagged("useAHint").getY(), 1);
-		Assert.Equal("you have 5 hints", Shown(Field<NumberText>("hintNumber")));
+		Assert.Equal("you have 5 hints", Game.Read(Field<NumberText>("hintNumber")));
 		g.Tap(Tagged("useAHint"), 30);
 		Assert.Equal(new Vector3(0, 0, -3), Field<Button3d>("hintCantHelp").targetPos);
 		Assert.Equal(5, staticvars.hints());
 		g.Tap(Tagged("arrow"), 180);
 		Hint(g, "useAHint");
 		Assert.Equal(HintManager.getHint(sortedLevels.hints[20][0]), Marked());
-		Assert.Equal("you have 4 hints", Shown(Field<NumberText>("hintNumber")));
+		Assert.Equal("you have 4 hints", Game.Read(Field<NumberText>("hintNumber")));
 		Hint(g.Move(47, 46), "useAHint");
 		Assert.Empty(Marked());
 		Hint(g.Do("wait 180"), "useAHint");
@@ -73,8 +67,8 @@ public class PlayMenuTests
 			Assert.False(staticvars.tutorialPlayed());
 			g.Do("tap 384 300", "wait 60");
 			Assert.Equal(levels.TutoriallevelNames[t], levels.currentlevelName);
-			Assert.Equal("pick the muzzy", Shown(Field<List<NumberText>>("tutorialTextList")[0]));
-			Assert.Equal(last[t], Shown(Field<List<NumberText>>("tutorialTextList").Last()));
+			Assert.Equal("pick the muzzy", Game.Read(Field<List<NumberText>>("tutorialTextList")[0]));
+			Assert.Equal(last[t], Game.Read(Field<List<NumberText>>("tutorialTextList").Last()));
 			Assert.Equal(staticvars.clickableObjects[arrowAt[t]].getX() + 50, Field<Button3d>("tutorialArrow").getX());
 			Assert.Equal(HintManager.getHint(HintManager.tutorialHints[t][0]), Marked());
 			Assert.Contains("you win", g.Move(from[t], to[t], 90).Said());
@@ -133,9 +127,9 @@ public class PlayMenuTests
 		Assert.Contains("you win", g.Do("wait 200").Said());
 		var boards = Field<List<Button3d>>("gameFinishedBilboards");
 		Assert.Equal(new[] { 128f, 0f, -192f }, boards.Select(b => b.getY()));
-		int shown = int.Parse(Shown(gameplay.timer));
+		int shown = int.Parse(Game.Read(gameplay.timer));
 		g.Do("wait 30");
-		Assert.True(shown > 0 && int.Parse(Shown(gameplay.timer)) > shown);
+		Assert.True(shown > 0 && int.Parse(Game.Read(gameplay.timer)) > shown);
 		g.Tap(boards[1].getPos(), 150);
 		Assert.True(staticvars.getArcadeScore() > shown);
 		Assert.Equal(0, PlayerPrefs.GetInt("unlockedLevel"));

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -9,10 +8,7 @@ public class PlayTests
 {
 	static readonly string[] billboards = { "wellDone", "tryAgain", "tooManyMoves", "noMoreTime", "pressBackButton", "noWayOut", "bestTime" };
 
-	static T Field<T>(string name) { return (T)typeof(gameplay).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gameplay.instance); }
-
-	/// <summary>The characters a NumberText shows, read from its letters' textures.</summary>
-	static string Read(NumberText t) { return new string(t.getLetters().Select(l => SpriteAtlases.chars[System.Array.IndexOf(SpriteAtlases.textSprite, l.renderer.material.mainTexture)]).ToArray()); }
+	static T Field<T>(string name) { return Game.Field<T>(gameplay.instance, name); }
 
 	/// <summary>Runs frames one by one and lists each new value that what gives (empty ones skipped).</summary>
 	static string Seq(Game g, int frames, System.Func<string> what)
@@ -59,7 +55,7 @@ public class PlayTests
 		Assert.False(gameplay.ufoFlying);
 		for (int i = 0; i < 49; i++) Assert.Equal((i % 7 - 3) * 100f, staticvars.clickableObjects[i].getX());
 		Assert.True(gameplay.instance.gamePaused);
-		Assert.Equal("tap to play", Read(Field<NumberText>("tap")));
+		Assert.Equal("tap to play", Game.Read(Field<NumberText>("tap")));
 		g.Do("tap 384 512", "wait 40");
 		Assert.False(gameplay.instance.gamePaused);
 		Assert.False(Field<NumberText>("tap").enabled);
@@ -77,7 +73,7 @@ public class PlayTests
 		g.Move(42, 43);
 		Assert.Equal("0000000000000000000000000200000020000004000440200", string.Concat(g.Board()));
 		Assert.Equal(18, gameplay.gameplayScore);
-		Assert.Equal("18", Read(gameplay.timer));
+		Assert.Equal("18", Game.Read(gameplay.timer));
 		Assert.Contains("play bonus animation", g.Said());
 	}
 
@@ -137,16 +133,16 @@ public class PlayTests
 		Game g = Arcade(16);
 		int[] start = g.Board();
 		g.Move(1, 0);
-		Assert.Equal("9", Read(gameplay.timer));
+		Assert.Equal("9", Game.Read(gameplay.timer));
 		Tap(g, "arrow");
 		Assert.Equal(start, g.Board());
-		Assert.Equal("0", Read(gameplay.timer));
+		Assert.Equal("0", Game.Read(gameplay.timer));
 
 		g = new Game().Puzzle(21).Move(42, 43);
-		Assert.Equal("1 move left", Read(Field<NumberText>("movesCounter")));
+		Assert.Equal("1 move left", Game.Read(Field<NumberText>("movesCounter")));
 		Tap(g, "arrow");
 		Assert.Equal(Cells("7-2"), g.Board());
-		Assert.Equal("2 moves left", Read(Field<NumberText>("movesCounter")));
+		Assert.Equal("2 moves left", Game.Read(Field<NumberText>("movesCounter")));
 	}
 
 	/// <summary>Job 21: the restart button starts the level again.</summary>
@@ -157,7 +153,7 @@ public class PlayTests
 		Assert.NotEqual(Cells("7-2"), g.Board());
 		Tap(g, "restart", 150);
 		Assert.Equal(Cells("7-2"), g.Board());
-		Assert.Equal("you have 2 moves", Read(Field<NumberText>("movesCounter")));
+		Assert.Equal("you have 2 moves", Game.Read(Field<NumberText>("movesCounter")));
 		Assert.Empty(gameplay.undoList);
 	}
 
@@ -168,10 +164,10 @@ public class PlayTests
 		Game g = new Game();
 		PlayerPrefs.SetInt("levelTime21", 75);
 		g.Puzzle(21).Move(42, 43);
-		int t = int.Parse(Read(gameplay.timer));
-		Assert.Equal(string.Join(" ", Enumerable.Range(t, 4)), Seq(g, 90, () => Read(gameplay.timer)));
-		Assert.Equal("1 move left", Read(Field<NumberText>("movesCounter")));
-		Assert.Equal("best time: 1:15", Read(Field<NumberText>("bestTimeText")));
+		int t = int.Parse(Game.Read(gameplay.timer));
+		Assert.Equal(string.Join(" ", Enumerable.Range(t, 4)), Seq(g, 90, () => Game.Read(gameplay.timer)));
+		Assert.Equal("1 move left", Game.Read(Field<NumberText>("movesCounter")));
+		Assert.Equal("best time: 1:15", Game.Read(Field<NumberText>("bestTimeText")));
 		string centre = Seq(g, 450, () => Field<NumberText>("movesCounter").getPos().x == 0 ? "moves" : Field<NumberText>("bestTimeText").getPos().x == 0 ? "best" : "");
 		Assert.Equal("moves best moves", centre);
 	}

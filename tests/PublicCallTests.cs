@@ -41,7 +41,7 @@ public class PublicCallTests
 	{
 		new Game();
 		TopScore t = new TopScore();
-		Assert.Equal(TopScore.readScores(), t.scores.Select(s => new string(s.getLetters().Select(l => SpriteAtlases.chars[System.Array.IndexOf(SpriteAtlases.textSprite, l.renderer.material.mainTexture)]).ToArray())));
+		Assert.Equal(TopScore.readScores(), t.scores.Select(Game.Read));
 		Assert.Equal(new[] { -40f, -110f, -180f, -250f }, t.scores.Select(s => s.getY()));
 	}
 
