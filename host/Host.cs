@@ -9,12 +9,15 @@ using UnityEngine;
 public static class Host
 {
 	/// <summary>The top of the checkout: the folder that holds src/Resources.</summary>
-	public static string root = AppContext.BaseDirectory;
+	static string root = Top(AppContext.BaseDirectory);
+
+	static string Top(string dir)
+	{
+		return Directory.Exists(Path.Combine(dir, "src", "Resources")) ? dir : Top(Path.GetDirectoryName(dir));
+	}
 
 	static void Main()
 	{
-		// The prefs file sits at the top of the checkout, found as Start finds it.
-		while (!Directory.Exists(Path.Combine(root, "src", "Resources"))) root = Path.GetDirectoryName(root);
 		Start(Path.Combine(root, "playerprefs.txt"));
 		string line;
 		while ((line = Console.ReadLine()) != null && Run(line)) { }
@@ -23,7 +26,6 @@ public static class Host
 	/// <summary>A fresh start of the program: an empty engine, the given prefs file, mainmenu loaded.</summary>
 	public static void Start(string prefs)
 	{
-		while (!Directory.Exists(Path.Combine(root, "src", "Resources"))) root = Path.GetDirectoryName(root);
 		Resources.folder = Path.Combine(root, "src", "Resources");
 		PlayerPrefs.file = prefs;
 		Engine.objects.Clear();

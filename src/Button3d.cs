@@ -48,14 +48,9 @@ public class Button3d
 
 	public Button3d(Vector3 pos, int id) : this(pos) { setUV(id); }
 
-	static Vector2[] rect(float u, float v, float s)
-	{
-		return new Vector2[] { new Vector2(u, v), new Vector2(u, v + s), new Vector2(u + s, v), new Vector2(u + s, v), new Vector2(u, v + s), new Vector2(u + s, v + s) };
-	}
-
 	void map(int id)
 	{
-		o.GetComponent<MeshFilter>().mesh.uv = rect(id % 8 / 8f, id / 8 % 8 / 8f, 0.125f);
+		o.GetComponent<MeshFilter>().mesh.uv = maps.uv(id % 8 / 8f, id / 8 % 8 / 8f, 0.125f, 0.125f);
 	}
 
 	public void setUV(int id)
@@ -180,7 +175,7 @@ public class Button3d
 	public void setCloudUV()
 	{
 		setUV(staticvars.CLOUD_1);
-		o.GetComponent<MeshFilter>().mesh.uv = rect(staticvars.d.Next(2) / 2f, staticvars.d.Next(2) / 2f, 0.5f);
+		o.GetComponent<MeshFilter>().mesh.uv = maps.uv(staticvars.d.Next(2) / 2f, staticvars.d.Next(2) / 2f, 0.5f, 0.5f);
 		speed = staticvars.d.Next(10, 40) * staticvars.scaleFactorX;
 	}
 
