@@ -28,7 +28,8 @@ public static class Host
 	{
 		Resources.folder = Path.Combine(root, "src", "Resources");
 		PlayerPrefs.file = prefs;
-		Engine.objects.Clear();
+		foreach (GameObject o in Engine.objects.ToArray()) UnityEngine.Object.Destroy(o);
+		Engine.nextLevel = null;
 		Engine.sceneBuilder = Build;
 		Build("mainmenu");
 	}
