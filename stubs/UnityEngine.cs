@@ -156,11 +156,8 @@ namespace UnityEngine
 			copy.components.Clear();
 			foreach (Component c in components)
 			{
-				Component cc = c.Copy();
-				cc.gameObject = copy;
-				copy.components.Add(cc);
+				Component cc = copy.Add(c.Copy());
 				if (cc is Transform) copy.transform = (Transform)cc;
-				if (cc is MonoBehaviour) Engine.fresh.Add((MonoBehaviour)cc);
 			}
 			copy.transform.parentT = parent;
 			copy.transform.children = new List<Transform>();
