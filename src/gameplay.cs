@@ -1689,6 +1689,7 @@ public class gameplay : MonoBehaviour
                     if (gameFinishedBilboards[0].getPos() == bilboardAnimDownPos)
                     {
                         PlayerPrefs.SetInt("unlockedLevel", 0);
+                        levels.setArcadeLevel(0);
                         CancelInvoke("clearMemory");
                         CancelInvoke("playMessagesAnimation");
                         Application.LoadLevel("mainmenu");                    

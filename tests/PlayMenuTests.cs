@@ -107,7 +107,7 @@ public class PlayMenuTests
 		Assert.NotNull(GameObject.Find("arcademenu"));
 	}
 
-	/// <summary>Job 26: winning the last arcade level shows the three finale boards and counts the score up; a tap saves the score, resets progress to level 0 and returns to the main menu.</summary>
+	/// <summary>Job 26: winning the last arcade level shows the three finale boards and counts the score up; a tap saves the score, resets progress to level 0 and returns to the main menu, where Arcade deals level 1 again.</summary>
 	[Fact]
 	public void TheLastArcadeLevelEndsWithTheFinaleAndResetsProgress()
 	{
@@ -134,5 +134,8 @@ public class PlayMenuTests
 		Assert.True(staticvars.getArcadeScore() > shown);
 		Assert.Equal(0, PlayerPrefs.GetInt("unlockedLevel"));
 		Assert.NotNull(GameObject.Find("mainmenu"));
+		Arcade(g);
+		Assert.Equal(sortedLevels.levelNames[0], levels.currentlevelName);
+		Assert.Equal(levels.loadFromResolurce(sortedLevels.levelNames[0]), g.Board());
 	}
 }
