@@ -35,10 +35,11 @@ public class AI : MonoBehaviour {
 	/// </summary>
 	public static int[] findSolution(){
 
-		// h[i] is cell i's best direction score; empty cells get -999.
+		// h[i] is cell i's best direction score; empty cells get the lowest int, so a filled cell
+		// always wins the maximum below.
 		List<int> h = new List<int> ();
 		for (int i = 0; i < 49; i++) {
-			int[] j=new int[]{-999,-999,-999,-999};
+			int[] j=new int[]{int.MinValue,int.MinValue,int.MinValue,int.MinValue};
 			if(staticvars.clickableObjects[i].getTextureName()!="empty"){
 				j=checkForPriority(i);
 			}
@@ -217,12 +218,12 @@ public class AI : MonoBehaviour {
 			for(int r = 1 ; r < maxR+1; r++){
 				current = map[index+r];
 				int direct= checkConnectionsY(index+r,map[index]);
-				val = current;
+				val = map [index];
 				int[] tempGravity;
 				bool gravityStop=false;
 				// When the cell below the target is empty the tile would fall. The scan runs down
 				// to the first filled cell (landing just above it) or to the bottom row (index
-				// above 40), and gravityCheck scores that spot instead.
+				// above 41), and gravityCheck scores that spot instead.
 				if(index+r+7<49){
 					print("posible gravity:"+(index+r+7));
 					if(map[index+r+7]==0){
@@ -236,7 +237,7 @@ public class AI : MonoBehaviour {
 								gravityStop=true;
 								break;
 							}else{
-								if(index+r+7*i>40){
+								if(index+r+7*i>41){
 									tempGravity=gravityCheck(index+r+7*i,map[index]);
 									scoreR=tempGravity[0];
 									penalties[0]+=tempGravity[1];
@@ -320,7 +321,7 @@ public class AI : MonoBehaviour {
 								gravityStop=true;
 								break;
 							}else{
-								if(index-r+7*i>40){
+								if(index-r+7*i>41){
 									tempGravity=gravityCheck(index-r+7*i,map[index]);
 									scoreL=tempGravity[0];
 									penalties[1]+=tempGravity[1];
@@ -428,7 +429,7 @@ public class AI : MonoBehaviour {
 			int maxStep=0;
 			// Moving up into an empty cell is ruled out.
 			int current2=map[index-7];
-			val = current2;
+			val = map[index];
 			if(current2==0){
 				scoreU=-999;
 			}else{
@@ -646,21 +647,22 @@ public class AI : MonoBehaviour {
 	/// </summary>
 	public static int[] randomMove(){
 		System.Random ran=staticvars.d;
-		int r = ran.Next (48);
+		int r = ran.Next (49);
 		print ("Starting Random");
 		while (true) {
 			if(staticvars.clickableObjects[r].getTextureName()!="empty"){
 				break;
 			}else{
-				r=ran.Next(48);
+				r=ran.Next(49);
 			}
 		}
 		int dir=ran.Next (4);
 		while(true){
 			dir=ran.Next(4);
 			// A neighbour with the same texture is rejected, since swapping it changes nothing.
-			// Off-grid directions are rejected through prebuildPaths, and up also needs a
-			// non-empty cell above.
+			// Off-grid directions are rejected through prebuildPaths before the neighbour is read,
+			// and up also needs a non-empty cell above.
+			if(prebuildPaths[r][dir]==0){continue;}
 			bool same = false;
 			if(dir==0&&staticvars.clickableObjects[r].getTextureName()==staticvars.clickableObjects[r+1].getTextureName()){
 				same=true;

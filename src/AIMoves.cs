@@ -124,24 +124,24 @@ public class AIMoves : MonoBehaviour {
 			if(map[t]==6){
 				whiteCount++;
 			}
-			if(redCount>0&&redCount<3){
-				redCount=50;
-			}
-			if(whiteCount>0&&whiteCount<3){
-				whiteCount=50;
-			}
-			if(yellowCount>0&&yellowCount<3){
-				yellowCount=50;
-			}	
-			if(greenCount>0&&greenCount<3){
-				greenCount=50;
-			}	
-			if(blueCount>0&&blueCount<3){
-				blueCount=50;
-			}
-			if(indigoCount>0&&indigoCount<3){
-				indigoCount=50;
-			}
+		}
+		if(redCount>0&&redCount<3){
+			redCount=50;
+		}
+		if(whiteCount>0&&whiteCount<3){
+			whiteCount=50;
+		}
+		if(yellowCount>0&&yellowCount<3){
+			yellowCount=50;
+		}	
+		if(greenCount>0&&greenCount<3){
+			greenCount=50;
+		}	
+		if(blueCount>0&&blueCount<3){
+			blueCount=50;
+		}
+		if(indigoCount>0&&indigoCount<3){
+			indigoCount=50;
 		}
 		int count = blueCount+ redCount+ greenCount+ yellowCount+ indigoCount+ whiteCount;
 		// An emptied board returns -1, ranking it below every non-empty result.

@@ -52,10 +52,10 @@ public class BonusManager : MonoBehaviour {
 	private static Vector2 [] xFive = { 
 		new Vector2(.5f, 0.0f),
 		new Vector2(.5f, .5f),
-		new Vector2(0.0f, 0.0f),
-		new Vector2(0.0f, 0.0f),
+		new Vector2(.25f, 0.0f),
+		new Vector2(.25f, 0.0f),
 		new Vector2(.5f, .5f),
-		new Vector2(0.0f, .5f),
+		new Vector2(.25f, .5f),
 	};
 	private static Vector2 [] xSix = { 
 		new Vector2(.75f, 0.0f),
@@ -68,10 +68,10 @@ public class BonusManager : MonoBehaviour {
 	private static Vector2 [] xSeven = { 
 		new Vector2(1.0f, 0.0f),
 		new Vector2(1.0f, .5f),
-		new Vector2(.5f, 0.0f),
-		new Vector2(.5f, 0.0f),
+		new Vector2(.75f, 0.0f),
+		new Vector2(.75f, 0.0f),
 		new Vector2(1.0f, .5f),
-		new Vector2(.5f, .5f),
+		new Vector2(.75f, .5f),
 	};
 	private static Vector3 bonusTarget = new Vector3(0.0f, 0.0f, 0.0f);
 	private static Vector3 numberTarget = new Vector3(0.0f, 0.0f, 0.0f);

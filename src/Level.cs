@@ -110,7 +110,7 @@ public class Level {
 				continue;
 			}
 			if(parse=="Level"){
-				string[] stringList = line.Split(' ');
+				string[] stringList = line.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
 				foreach(string s in stringList){
 					level[index]=int.Parse(s);
 					index++;

@@ -51,7 +51,7 @@ public class NumberText
 	public void setText(string input)
 	{
 		Vector3 tmp_pos = position;
-		Vector3 scale = new Vector3(Root.transform.localScale[1], Root.transform.localScale[1], Root.transform.localScale[2]);
+		Vector3 scale = new Vector3(Root.transform.localScale[0], Root.transform.localScale[1], Root.transform.localScale[2]);
 		// Root is parked at the origin with scale 128 during layout. Letters of scale 128 then
 		// parent with local scale 1, and the saved scale re-applied afterwards scales them all.
 		Root.transform.position = new Vector3(0,0,0);
@@ -444,7 +444,7 @@ public class NumberText
 			GameObject element = letters[i];
 			
 			element.transform.localScale = new Vector3(scale*73*staticvars.scaleFactorX, scale*73*staticvars.scaleFactorX, 1);
-			element.transform.position = new Vector3(scale*(100)*((i*73)+v[0]-65)*staticvars.scaleFactorX,0,element.transform.position[2]);
+			element.transform.position = new Vector3(scale*(100)*((i*73)-65)*staticvars.scaleFactorX,0,element.transform.position[2]);
 			
 			element.transform.parent = Root.transform;
 			
@@ -563,17 +563,18 @@ public class NumberText
 	public void highLight()
 	{
 		
-		highlightCounter++;
-		
 		// The counter counts calls, but the thresholds scale with deltaTime. At 60 fps (deltaTime
 		// about 0.0167) letters hide after about 7 calls and the cycle resets after 10. Between
-		// thresholds the renderers keep their last state.
+		// thresholds the renderers keep their last state. The show check reads the counter before
+		// this call is counted, so each cycle starts shown at any frame rate.
 		if(highlightCounter < (60 * Time.deltaTime))
 		{
 			
 			foreach(GameObject element in letters) element.renderer.enabled = true;
 			
 		}
+		
+		highlightCounter++;
 		
 		if(highlightCounter > (400 * Time.deltaTime))
 		{

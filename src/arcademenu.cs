@@ -484,9 +484,9 @@ public class arcademenu : MonoBehaviour
                 Application.LoadLevel("gameplay");
             }
         }
-        // A swipe must travel more than 50 scaled pixels horizontally. Clearing holdingMouse makes
-        // one drag move at most one page.
-        if (!gamePaused && holdingMouse && Vector3.Distance(new Vector3(pos[0], 0, 0), new Vector3(previousPos[0], 0, 0)) > 50 * staticvars.scaleFactorX && pos[0] < previousPos[0]) {
+        // A swipe turns a page only where level select made its arrows, and must travel more than
+        // 50 scaled pixels horizontally. Clearing holdingMouse makes one drag move at most one page.
+        if (al != null && !gamePaused && holdingMouse && Vector3.Distance(new Vector3(pos[0], 0, 0), new Vector3(previousPos[0], 0, 0)) > 50 * staticvars.scaleFactorX && pos[0] < previousPos[0]) {
             // Right swipes stop once the camera passes page 16, so page 17 is the last one
             // reachable. showHideMoveArrows uses the same limit.
             if (GameObject.Find("Main Camera").gameObject.transform.position[0] <= 16 * Screen.width) {
@@ -494,7 +494,7 @@ public class arcademenu : MonoBehaviour
             }
             holdingMouse = false;
         }
-        if (!gamePaused && holdingMouse && Vector3.Distance(new Vector3(pos[0], 0, 0), new Vector3(previousPos[0], 0, 0)) > 50 * staticvars.scaleFactorX && pos[0] > previousPos[0]) {
+        if (al != null && !gamePaused && holdingMouse && Vector3.Distance(new Vector3(pos[0], 0, 0), new Vector3(previousPos[0], 0, 0)) > 50 * staticvars.scaleFactorX && pos[0] > previousPos[0]) {
             if (GameObject.Find("Main Camera").gameObject.transform.position[0] >= Screen.width) {
                 moveCameraLeft();
             }
@@ -510,7 +510,7 @@ public class arcademenu : MonoBehaviour
         foreach (NumberText a in levelButtons) {
             // The hit box is the centre plus or minus the scale on each axis.
             if (mouseEnabled && !gamePaused && pos[0] > (a.getX() - a.getScaleX()) && pos[0] < (a.getX() + a.getScaleX()) && pos[1] > (a.getY() - a.getScaleY()) && pos[1] < (a.getY() + a.getScaleY())) {
-                sfxSource.Play();
+                if (mouseDown && !holdingMouse) sfxSource.Play();
                 if (mouseDown == true && !cameraMoving && !holdingMouse && a.tag == "levels") {
                     print("Starting New Game");
 
@@ -638,7 +638,7 @@ public class arcademenu : MonoBehaviour
 
                         optionsMenu.setPos(new Vector3(GameObject.Find("Main Camera").gameObject.transform.position[0], 0 * staticvars.scaleFactorX, -50));
                         optionsMenu.animate(new Vector3(GameObject.Find("Main Camera").gameObject.transform.position[0], 1200 * staticvars.scaleFactorY, -50));
-                        if (staticvars.gameMode[0] == 'p') {
+                        if (staticvars.gameMode[0] == 'p' && selectLevel != null) {
                             selectLevel.setLocalPos(new Vector3(0, 450 * staticvars.scaleFactorY, -3f));
                             selectLevel.targetPos = new Vector3(0, 700 * staticvars.scaleFactorY, -3f);
                         }
@@ -651,7 +651,7 @@ public class arcademenu : MonoBehaviour
 
 		        sfxSource.clip = clickButtonSound;	
 			sfxSource.Play();
-                        if (staticvars.gameMode[0] == 'p') {
+                        if (staticvars.gameMode[0] == 'p' && selectLevel != null) {
                             selectLevel.setLocalPos(new Vector3(0, 700 * staticvars.scaleFactorY, -3f));
                             selectLevel.targetPos = new Vector3(0, 450 * staticvars.scaleFactorY, -3f);
                         }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Linq;
 
 /// <summary>
 /// Textured quad showing one result message, with a 2:1 width-to-height scale.
@@ -75,10 +76,10 @@ public class billboard
 	}
 	
 	public string getType() {
-		if(o.GetComponent<MeshFilter>().mesh.uv == maps.wellDone) {
+		if(o.GetComponent<MeshFilter>().mesh.uv.SequenceEqual(maps.wellDone)) {
 			return "wellDone";
 		}
-		if(o.GetComponent<MeshFilter>().mesh.uv == maps.tooManyMoves) {
+		if(o.GetComponent<MeshFilter>().mesh.uv.SequenceEqual(maps.tooManyMoves)) {
 			return "tooManyMoves";
 		}
 		return "none";

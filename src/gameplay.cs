@@ -2050,6 +2050,7 @@ public class gameplay : MonoBehaviour
                     gamePaused = false;
                     optionsMenu.beenAnimated = false;
                     hintMenu.beenAnimated = false;
+                    return;
                 }
                 else if (staticvars.gameMode[0] == 'a')
                 {

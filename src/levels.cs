@@ -198,10 +198,9 @@ public class levels : MonoBehaviour
 				{
 					if (commant == "Level")
 					{
-						// Numbers must be separated by single spaces, because a doubled or
-						// trailing space produces an empty entry that Int32.Parse rejects. More
-						// than 49 numbers in total overrun the array.
-						string[] numbers = line.Split(' ');
+						// Numbers are separated by spaces; empty entries, as a blank line gives,
+						// are skipped. More than 49 numbers in total overrun the array.
+						string[] numbers = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 						foreach (string number in numbers)
 						{
 	

@@ -106,10 +106,11 @@ public class mainmenu : MonoBehaviour {
 	void Awake(){
 		// The first menu load adopts the scene's UnibillHandler and keeps it across scenes. On
 		// later loads the scene brings a fresh copy, which is destroyed so only the kept one
-		// remains.
+		// remains. The kept one is renamed, so the name finds only the fresh copy.
 		if (InAppManager.UnibillHandler == null)
 		{
 			InAppManager.UnibillHandler = GameObject.Find("UnibillHandler");
+			InAppManager.UnibillHandler.name = "UnibillHandler kept";
 		}
 		else
 		{

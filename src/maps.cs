@@ -6,12 +6,12 @@ using UnityEngine;
 /// </summary>
 public class maps
 {
-	// billboards1 holds well done over no more time, billboards2 too many moves over try again.
-	// billboard.getType compares these by reference.
+	// billboards1 holds well done over no more time, billboards2 too many moves over try again in
+	// its top half. billboard.getType tells them by their values, so no two are alike.
 	public static Vector2[] wellDone = uv(0, .5f, 1, .5f);
 	public static Vector2[] noMoreTime = uv(0, 0, 1, .5f);
-	public static Vector2[] tooManyMoves = uv(0, .5f, 1, .5f);
-	public static Vector2[] tryAgain = uv(0, 0, 1, .5f);
+	public static Vector2[] tooManyMoves = uv(0, .75f, 1, .25f);
+	public static Vector2[] tryAgain = uv(0, .5f, 1, .25f);
 	
 	// Four wing frames per butterfly, one row of the wings texture each.
 	public static Vector2[][] prviLeptir = cells(0, 4);

@@ -395,11 +395,11 @@ public class staticvars : MonoBehaviour
 		
 		levelsArray+= newArray;
 		print ( levelsArray.Length+"l"+levelsArray );
+		PlayerPrefs.SetString("levelsArray",levelsArray);
 	}
 	
 	/// <summary>
-	/// The char at position level is replaced by the decimal text of level, so for level 10 or more
-	/// two chars go in and the string grows by one.
+	/// The char at position level is replaced by the '2' that getUnlockedCount counts.
 	/// </summary>
 	public static void unlockLevel(int level)
 	{
@@ -410,7 +410,7 @@ public class staticvars : MonoBehaviour
 		{
 			if(i == level)
 				{
-					noviString +=level;
+					noviString +='2';
 				}
 				else
 				{

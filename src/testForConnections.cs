@@ -172,8 +172,9 @@ public class testForConnections
 			
 			triggered = false;
 			
-			// Each column is scanned from the top and from the bottom. Each scan keeps only the
-			// first run it meets and stops at its end.
+			// Each column is scanned from the top and from the bottom. The top scan drops a run
+			// shorter than three and goes on, as the row scan does; each scan keeps the first run
+			// it then has and stops at its end.
 			for(int r = 0; r < 7; r++)
 			{
 				
@@ -183,6 +184,11 @@ public class testForConnections
 				{
 					tmp_adjacentObjects.Add(id);
 					triggered = true;
+					if(r < 6 && map[id+7] != color && tmp_adjacentObjects.Count < 3)
+					{
+						tmp_adjacentObjects.Clear();
+						triggered = false;
+					}
 				}
 				if(triggered == true && map[id] != color) break;
 				

@@ -239,7 +239,9 @@ namespace UnityEngine
 	{
 		public Vector3[] vertices = new Vector3[0];
 		public int[] triangles = new int[0];
-		public Vector2[] uv = new Vector2[0];
+		Vector2[] uvs = new Vector2[0];
+		/// <summary>As in the engine, the mesh keeps its own copy: uv is copied when set and when read.</summary>
+		public Vector2[] uv { get { return (Vector2[])uvs.Clone(); } set { uvs = (Vector2[])value.Clone(); } }
 		public void Clear() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; }
 		public void RecalculateNormals() { }
 		public void RecalculateBounds() { }

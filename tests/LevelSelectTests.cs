@@ -27,7 +27,7 @@ public class LevelSelectTests
 		return Engine.objects.Where(o => Vector3.Distance(o.transform.position, at) < 1).Select(o => (Vector2?)o.GetComponent<MeshFilter>().mesh.uv[0]).FirstOrDefault();
 	}
 
-	/// <summary>Job 12: numbers up to the unlocked level, marks on the played ones, locks beyond; a swipe turns the page; a lock does nothing, a number starts its level.</summary>
+	/// <summary>Job 12: numbers up to the unlocked level, marks on the played ones, locks beyond; a pointer resting on a number plays no click; a swipe turns the page; a lock does nothing, a number starts its level.</summary>
 	[Fact]
 	public void LevelSelectPagesMarksAndStartsAReachableLevel()
 	{
@@ -44,6 +44,9 @@ public class LevelSelectTests
 		Assert.NotNull(Mark(30));
 		Assert.NotEqual(Mark(0), Mark(30));
 		Assert.Equal(Mark(30), Mark(sortedLevels.levelNames.Length - 1));
+		Input.mousePosition = new Vector3(108, 762, 0);
+		g.Do("wait 2");
+		Assert.False(arcademenu.sfxSource.isPlaying);
 
 		g.Said();
 		g.Do("drag 700 150 100 150", "wait 120");
@@ -75,7 +78,7 @@ public class LevelSelectTests
 		Assert.Equal(4, levels.getArcadeLevel());
 	}
 
-	/// <summary>Job 14: before the tutorial is played the puzzle button leads to "tutorial N"; a tap plays that tutorial level.</summary>
+	/// <summary>Job 14: before the tutorial is played the puzzle button leads to "tutorial N"; options open and close and a swipe turns no page; a tap plays that tutorial level.</summary>
 	[Fact]
 	public void TutorialStartScreenShowsTheTutorialLevelAndATapPlaysIt()
 	{
@@ -83,6 +86,10 @@ public class LevelSelectTests
 		staticvars.setTutorialInt(1);
 		Select(g);
 		Assert.Equal(new[] { "tap to play", "level", "tutorial 2" }, Texts());
+		g.Said();
+		g.Tap(arcademenu.buttons.Find(a => a.tag == "options"), 60).Tap(arcademenu.buttons.Find(a => a.tag == "xMenu"), 90).Do("drag 700 900 100 900", "wait 30");
+		Assert.DoesNotContain("Exception", g.Said());
+		Assert.Equal(0f, Camera.main.transform.position.x);
 		g.Do("tap 384 512", "wait 5");
 		Assert.NotNull(GameObject.Find("gameplay"));
 		Assert.Equal("T3", levels.currentlevelName);

@@ -27,6 +27,7 @@ public class PlayMenuTests
 		Assert.Equal(90, Tagged("useAHint").getY(), 1);
 		Assert.Equal("you have 5 hints", Game.Read(Field<NumberText>("hintNumber")));
 		g.Tap(Tagged("useAHint"), 30);
+		Assert.DoesNotContain("Exception", g.Said());
 		Assert.Equal(new Vector3(0, 0, -3), Field<Button3d>("hintCantHelp").targetPos);
 		Assert.Equal(5, staticvars.hints());
 		g.Tap(Tagged("arrow"), 180);

@@ -61,7 +61,7 @@ public class PlayTests
 		Assert.False(Field<NumberText>("tap").enabled);
 	}
 
-	/// <summary>Job 17: a muzzy is not dragged up into an empty cell; a swap breaks two runs at once, scores 9 + 9 and plays the bonus.</summary>
+	/// <summary>Job 17: a muzzy is not dragged up into an empty cell; a swap breaks two runs at once, scores 9 + 9 and plays the bonus, whose multiplier shows one cell of the atlas.</summary>
 	[Fact]
 	public void ASwapBreaksTwoColoursForTheBonusAndNothingGoesUpIntoAnEmptyCell()
 	{
@@ -75,6 +75,13 @@ public class PlayTests
 		Assert.Equal(18, gameplay.gameplayScore);
 		Assert.Equal("18", Game.Read(gameplay.timer));
 		Assert.Contains("play bonus animation", g.Said());
+		GameObject number = (GameObject)typeof(BonusManager).GetField("o1n", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+		foreach (int n in Enumerable.Range(2, 6))
+		{
+			BonusManager.playAnimations(n);
+			Vector2[] uv = number.GetComponent<MeshFilter>().mesh.uv;
+			Assert.Equal(.25f, uv.Max(v => v.x) - uv.Min(v => v.x));
+		}
 	}
 
 	/// <summary>Job 18: a beaten puzzle time shows "best time", then "well done"; the tap saves the time, unlocks and goes to level select. Arcade adds the score and loads the next level.</summary>

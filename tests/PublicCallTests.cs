@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -5,7 +6,7 @@ using Xunit;
 /// <summary>The public calls nothing in the game makes, called as a caller would on the running game.</summary>
 public class PublicCallTests
 {
-	/// <summary>Job 27: findSolution gives a neighbour move of a muzzy on the board on screen, and playing it clears a one-move level.</summary>
+	/// <summary>Job 27: findSolution gives a neighbour move of a muzzy on the board on screen, and playing it clears a one-move level; where no move scores, it still moves a muzzy, and the random fallback stays on the grid. The scores rule out a move that leaves one of the moved colour, and a muzzy pushed off a column falls to the bottom row.</summary>
 	[Fact]
 	public void FindSolutionGivesANeighbourMoveThatClearsTheBoard()
 	{
@@ -17,6 +18,21 @@ public class PublicCallTests
 		g.Said();
 		g.Move(m[0], m[1], 120);
 		Assert.Contains("you win", g.Said());
+
+		g = RuleTests.Board(new Dictionary<int, int> { { 42, 1 }, { 44, 1 }, { 46, 1 } });
+		Assert.NotEqual(0, g.Board()[AI.findSolution()[0]]);
+		for (int i = 0; i < 20; i++)
+		{
+			int[] k = AI.randomMove();
+			Assert.NotEqual(0, AI.prebuildPaths[k[4]][System.Array.IndexOf(k, 1)]);
+		}
+		Assert.Equal(3, AIMoves.testValues(42, 43));
+		RuleTests.Board(new Dictionary<int, int> { { 42, 1 }, { 43, 2 }, { 36, 1 }, { 29, 1 }, { 44, 1 }, { 45, 2 }, { 46, 2 } });
+		Assert.Equal(-9999, AI.checkForPriority(42)[0]);
+		RuleTests.Board(new Dictionary<int, int> { { 43, 1 }, { 36, 2 }, { 37, 1 }, { 38, 1 }, { 47, 1 }, { 44, 2 }, { 45, 2 } });
+		Assert.Equal(-10000, AI.checkForPriority(43)[3]);
+		RuleTests.Board(new Dictionary<int, int> { { 33, 1 }, { 40, 2 }, { 47, 1 }, { 46, 1 }, { 44, 2 }, { 45, 2 } });
+		Assert.Equal(1, AI.checkForPriority(33)[0]);
 	}
 
 	/// <summary>Job 28: a Level reads its file and counts the muzzies and colours of the board the game shows; priority = colours + muzzies / 2 + moves / 5.</summary>

@@ -6,7 +6,7 @@ using Xunit;
 public class RuleTests
 {
 	/// <summary>A puzzle board in gameplay, emptied and then filled with the given colours.</summary>
-	static Game Board(Dictionary<int, int> cells)
+	internal static Game Board(Dictionary<int, int> cells)
 	{
 		Game g = new Game().Puzzle(0);
 		for (int i = 0; i < 49; i++) staticvars.clickableObjects[i].setTexture(cells.ContainsKey(i) ? cells[i] : 0);
@@ -16,12 +16,14 @@ public class RuleTests
 	[Fact]
 	public void RunsOfThreeBreakInRowsAndColumnsButTwoDoNot()
 	{
-		Game g = Board(new Dictionary<int, int> { { 44, 1 }, { 45, 1 }, { 46, 1 }, { 47, 2 }, { 40, 2 }, { 20, 3 }, { 27, 3 }, { 34, 3 }, { 41, 4 } });
+		Game g = Board(new Dictionary<int, int> { { 44, 1 }, { 45, 1 }, { 46, 1 }, { 47, 2 }, { 40, 2 }, { 20, 3 }, { 27, 3 }, { 34, 3 }, { 41, 4 },
+			{ 1, 5 }, { 8, 6 }, { 15, 5 }, { 22, 5 }, { 29, 5 }, { 36, 6 }, { 43, 5 } });
 		testForConnections.FindConnections();
 		int[] b = g.Board();
 		Assert.Equal(new[] { 0, 0, 0 }, new[] { b[44], b[45], b[46] });
 		Assert.Equal(new[] { 0, 0, 0 }, new[] { b[20], b[27], b[34] });
-		Assert.Equal(new[] { 2, 2, 4 }, new[] { b[47], b[40], b[41] });
+		Assert.Equal(new[] { 0, 0, 0 }, new[] { b[15], b[22], b[29] });
+		Assert.Equal(new[] { 2, 2, 4, 5, 5 }, new[] { b[47], b[40], b[41], b[1], b[43] });
 	}
 
 	[Fact]
@@ -128,9 +130,11 @@ public class RuleTests
 		staticvars.UnlockedLevel();
 		Assert.Equal(1, staticvars.getUnlockedLevels());
 		staticvars.unlockLevel(3);
-		Assert.Equal("1113" + new string('1', 16), staticvars.getLevelsArray());
+		Assert.Equal("1112" + new string('1', 16), staticvars.getLevelsArray());
 		staticvars.unlockLevel(12);
-		Assert.Equal(21, staticvars.getLevelsArray().Length);
+		Assert.Equal("1112" + new string('1', 8) + "2" + new string('1', 7), staticvars.getLevelsArray());
+		staticvars.unlock20Levels();
+		Assert.Equal(40, staticvars.getLevelsArray().Length);
 	}
 
 	[Fact]
