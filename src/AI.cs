@@ -753,14 +753,14 @@ public class AI : MonoBehaviour {
 	/// True when removing count tiles plus the moved one leaves 1 or 2 of that colour. With 5 reds
 	/// and count 2, 5 - 3 = 2, so true.
 	/// </summary>
-	public static bool getReading(int reading,int count, int[] map){
+	public static bool getReading(int color,int count, int[] map){
 		int countAfter=0;
-		if(reading==1){countAfter = getBlueCount(map)-(count+1);}
-		if(reading==2){countAfter = getRedCount(map)-(count+1);}
-		if(reading==3){countAfter = getGreenCount(map)-(count+1);}
-		if(reading==4){countAfter = getYellowCount(map)-(count+1);}
-		if(reading==5){countAfter = getIndigoCount(map)-(count+1);}
-		if(reading==6){countAfter = getWhiteCount(map)-(count+1);}
+		if(color==1){countAfter = getBlueCount(map)-(count+1);}
+		if(color==2){countAfter = getRedCount(map)-(count+1);}
+		if(color==3){countAfter = getGreenCount(map)-(count+1);}
+		if(color==4){countAfter = getYellowCount(map)-(count+1);}
+		if(color==5){countAfter = getIndigoCount(map)-(count+1);}
+		if(color==6){countAfter = getWhiteCount(map)-(count+1);}
 		if(count>0 && countAfter>0 && countAfter<3){
 			count=-9999;
 			return true;

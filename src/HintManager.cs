@@ -63,8 +63,8 @@ public class HintManager : MonoBehaviour {
 		}
 		if(moves==1){
 			int[] lastMove = new int[]{movesList[movesList.Count-1][0],movesList[movesList.Count-1][1]};
-			int[] secondHint = getHint(sortedLevels.hints[lvl][0]);
-			if((lastMove[0]==secondHint[0] && lastMove[1]==secondHint[1]) || (lastMove[1]==secondHint[0] && lastMove[0]==secondHint[1])){
+			int[] firstHint = getHint(sortedLevels.hints[lvl][0]);
+			if((lastMove[0]==firstHint[0] && lastMove[1]==firstHint[1]) || (lastMove[1]==firstHint[0] && lastMove[0]==firstHint[1])){
 				print("true");
 				return convertedHints[1];
 			}

@@ -91,11 +91,11 @@ public class Level {
 		levelName = file;
 		return loadLevel(level.text);
 	}
-	private int[] loadLevel(string levelName){
+	private int[] loadLevel(string levelText){
 		int[] level = new int[49];
 		int index = 0;
 		string parse = "none";
-		StringReader reader = new StringReader(levelName);
+		StringReader reader = new StringReader(levelText);
 		while(true){
 			string line = reader.ReadLine();
 			if(line==null)break;

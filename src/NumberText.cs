@@ -384,15 +384,14 @@ public class NumberText
 	}
 	
 	/// <summary>
-	/// The parameter is the start point, not the destination: the text jumps there and moves back
-	/// to its current position.
+	/// Jumps to from, then moves back to its current position.
 	/// </summary>
-	public void animate(Vector3 targetPos)
+	public void animate(Vector3 from)
 	{
 		
 		animated = true;
 		this.targetPos = getPos();
-		setPos(targetPos);
+		setPos(from);
 		
 	}
 	

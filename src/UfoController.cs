@@ -46,8 +46,8 @@ public class UfoController
 		Vector3 pos = new Vector3(1200*staticvars.scaleFactorX, 390*staticvars.scaleFactorY, 10);
 		
 		o = (GameObject)Object.Instantiate(staticvars.o);
-		Color white = new Color(0.45f, 0.45f, 0.45f, 1);
-		((Component)o.transform).renderer.material.color = white;
+		Color grey = new Color(0.45f, 0.45f, 0.45f, 1);
+		o.transform.renderer.material.color = grey;
 		
 		o.renderer.material.mainTexture = (Texture)Resources.Load("menuitems");
 		((Component)o.transform).renderer.material.shader = Shader.Find("Transparent/Diffuse");
@@ -64,7 +64,7 @@ public class UfoController
 		projector.transform.localScale = new Vector3(128*staticvars.scaleFactorX/2, 768*staticvars.scaleFactorY, 100);
 		projector.renderer.material.mainTexture = (Texture)Resources.Load("rayoflight");
 		((Component)projector.transform).renderer.material.shader = Shader.Find("Transparent/Diffuse");
-		((Component)projector.transform).renderer.material.color = white;
+		projector.transform.renderer.material.color = grey;
 		
 		projector.transform.parent = o.transform;
 		

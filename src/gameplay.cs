@@ -171,7 +171,7 @@ public class gameplay : MonoBehaviour
 
     public static int gameplayScore = 0;
 
-    public static List<float> ufoYList = new List<float>();
+    public static List<float> ufoXList = new List<float>();
 
     public static bool ufoFlying = true;
 
@@ -244,7 +244,7 @@ public class gameplay : MonoBehaviour
     /// cell 48 at (300, −300). levelGrid must already hold 49 entries, and cells whose texture is
     /// "empty" leave it unchanged.
     /// </summary>
-    public static void createGrid(int[] level)
+    public static void createGrid(int[] grid)
     {
         float width = 4;
         float height = 4;
@@ -262,15 +262,15 @@ public class gameplay : MonoBehaviour
                 if (ufoFlying == true)
                 {
                     newBox.setOnTempX();
-                    if (ufoYList.Count < 7)
+                    if (ufoXList.Count < 7)
                     {
-                        ufoYList.Add(j * a);
+                        ufoXList.Add(j * a);
                     }
                 }
-                newBox.setTexture(level[index]);
-                if (staticvars.texturesList[level[index]] != "empty")
+                newBox.setTexture(grid[index]);
+                if (staticvars.texturesList[grid[index]] != "empty")
                 {
-                    levelGrid[index] = level[index];
+                    levelGrid[index] = grid[index];
                 }
                 index++;
                 staticvars.clickableObjects.Add(newBox);
@@ -305,7 +305,7 @@ public class gameplay : MonoBehaviour
 
         movesList.Clear();
         ufoFlying = true;
-        ufoYList.Clear();
+        ufoXList.Clear();
 
         undoList.Clear();
         ufoTimeTraveler = false;
@@ -713,7 +713,7 @@ public class gameplay : MonoBehaviour
         this.ufo.setX(-Screen.width/2 - 6000 * staticvars.scaleFactorX);
 
         this.ufo.ray = ray;
-        this.ufo.setProjection(ufoYList);
+        this.ufo.setProjection(ufoXList);
 
         this.ufo.setupProjection();
 
@@ -2258,7 +2258,7 @@ public class gameplay : MonoBehaviour
         } 
         int counter= 0;
         bool found = false;
-        float file = 0f;
+        float darkness = 0f;
         foreach (int i in one)
         {
             counter++;            
@@ -2266,7 +2266,7 @@ public class gameplay : MonoBehaviour
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
                 {
-                    file = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
+                    darkness = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
                     found = true;
                     break;
                 }
@@ -2275,7 +2275,7 @@ public class gameplay : MonoBehaviour
 
         if (found)
         {
-            shadows[6].transform.renderer.material.color = ( new Color(0.15f, 0.15f, 0.15f, 1) * (file / 100));
+            shadows[6].transform.renderer.material.color = ( new Color(0.15f, 0.15f, 0.15f, 1) * (darkness / 100));
         }
         else
         {
@@ -2291,7 +2291,7 @@ public class gameplay : MonoBehaviour
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
                 {
-                    file = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
+                    darkness = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
                     found = true;
                     break;
                 }
@@ -2300,7 +2300,7 @@ public class gameplay : MonoBehaviour
 
         if (found)
         {
-            shadows[5].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (file / 100);
+            shadows[5].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (darkness / 100);
             
         }
         else
@@ -2317,7 +2317,7 @@ public class gameplay : MonoBehaviour
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
                 {
-                    file = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
+                    darkness = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
                     found = true;
                     break;
                 }
@@ -2326,7 +2326,7 @@ public class gameplay : MonoBehaviour
 
         if (found)
         {
-            shadows[4].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (file / 100);
+            shadows[4].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (darkness / 100);
         }
         else
         {
@@ -2343,7 +2343,7 @@ public class gameplay : MonoBehaviour
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
                 {
-                    file = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
+                    darkness = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
                     found = true;
                     break;
                 }
@@ -2352,7 +2352,7 @@ public class gameplay : MonoBehaviour
 
         if (found)
         {
-            shadows[3].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (file / 100);
+            shadows[3].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (darkness / 100);
         }
         else
         {
@@ -2368,7 +2368,7 @@ public class gameplay : MonoBehaviour
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
                 {
-                    file = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
+                    darkness = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
                     found = true;
                     break;
                 }
@@ -2377,7 +2377,7 @@ public class gameplay : MonoBehaviour
 
         if (found)
         {
-            shadows[2].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (file / 100);
+            shadows[2].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (darkness / 100);
         }
         else
         {
@@ -2394,7 +2394,7 @@ public class gameplay : MonoBehaviour
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
                 {
-                    file = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
+                    darkness = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
                     found = true;
                     break;
                 }
@@ -2403,7 +2403,7 @@ public class gameplay : MonoBehaviour
 
         if (found)
         {
-            shadows[1].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (file / 100);
+            shadows[1].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (darkness / 100);
 
         }
         else
@@ -2420,7 +2420,7 @@ public class gameplay : MonoBehaviour
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
                 {
-                    file = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
+                    darkness = (((staticvars.clickableObjects[0].o.transform.position[1] - staticvars.clickableObjects[i].o.transform.position[1]) * 100) / shadowDistance);
                     found = true;
                     break;
                 }
@@ -2429,7 +2429,7 @@ public class gameplay : MonoBehaviour
 
         if (found)
         {
-            shadows[0].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (file / 100);
+            shadows[0].transform.renderer.material.color = new Color(0.15f, 0.15f, 0.15f, 1) * (darkness / 100);
 
         }
         else
@@ -3272,13 +3272,13 @@ public class gameplay : MonoBehaviour
 
                 ufoFlying = true;
                 this.ufo.flyOut = false;
-                ufoYList.Clear();
+                ufoXList.Clear();
                 createGrid(undoList.Last());
                 yield return null;
 
                 this.ufo.clickable = false;
                 this.ufo.ufoSpeed = 2f;
-                this.ufo.setProjection(ufoYList);
+                this.ufo.setProjection(ufoXList);
                 this.ufo.setupProjection();
 
 

@@ -175,13 +175,13 @@ public class levels : MonoBehaviour
 	/// section. Other lines are read according to the most recent header, and lines before any
 	/// header are ignored.
 	/// </summary>
-	static int[] loadLevel(string levelName)
+	static int[] loadLevel(string levelText)
 	{
 		int[] level = new int[49];
 		int index = 0;
 		string commant = "none";
 		
-		using (StringReader reader = new StringReader(levelName))
+		using (StringReader reader = new StringReader(levelText))
 		{
 			string line;
 			while ((line = reader.ReadLine()) != null)

@@ -443,72 +443,72 @@ public class staticvars : MonoBehaviour
 	/// </summary>
 	public static int conditions()
 	{
-		int gi=0;
-		int india=0;
-		int canada=0;
-		int netherlands=0;
-		int sweden=0;
-		int japan=0;
-		int bosche=0;
+		int blue=0;
+		int red=0;
+		int green=0;
+		int yellow=0;
+		int indigo=0;
+		int white=0;
+		int empty=0;
 		// Reads exactly 49 entries, so clickableObjects must hold at least 49 boxes or this
 		// throws.
 		for( int i=0; i<49; i++)
 		{
 			if( clickableObjects[i].tIndex == 0)
 			{
-				bosche++;
+				empty++;
 			}
 			if( clickableObjects[i].tIndex == 1)
 			{
-				gi++;
+				blue++;
 			}
 			if( clickableObjects[i].tIndex == 2)
 			{
-				india++;
+				red++;
 			}
 			if( clickableObjects[i].tIndex == 3)
 			{
-				canada++;
+				green++;
 			}
 			if( clickableObjects[i].tIndex == 4)
 			{
-				netherlands++;
+				yellow++;
 			}
 			if( clickableObjects[i].tIndex == 5)
 			{
-				sweden++;
+				indigo++;
 			}
 			if( clickableObjects[i].tIndex == 6)
 			{
-				japan++;
+				white++;
 			}
 		}
-		if(bosche == 49)
+		if(empty == 49)
 		{
 			return 1;
 		}
-		if(india>0 && india < 3)
+		if(red>0 && red < 3)
 		{
 			return 0;
 		}
 		
-		if(japan>0 && japan < 3)
+		if(white>0 && white < 3)
 		{
 			return 0;
 		}
-		if(canada>0 && canada < 3)
+		if(green>0 && green < 3)
 		{
 			return 0;
 		}
-		if(netherlands>0 && netherlands < 3)
+		if(yellow>0 && yellow < 3)
 		{
 			return 0;
 		}
-		if(gi>0 && gi < 3)
+		if(blue>0 && blue < 3)
 		{
 			return 0;
 		}
-		if(sweden>0 && sweden < 3)
+		if(indigo>0 && indigo < 3)
 		{
 			return 0;
 		}

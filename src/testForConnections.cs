@@ -160,7 +160,7 @@ public class testForConnections
 		List<int> allConnectedObjects = new List<int>();
 		
 		int[] top = new int[] {0,1,2,3,4,5,6};
-		int[] right = new int[] {0,7,14,21,28,35,42};
+		int[] left = new int[] {0,7,14,21,28,35,42};
 		
 		bool triggered = false;
 		
@@ -228,7 +228,7 @@ public class testForConnections
 		}
 		
 		
-		foreach(int i in right)
+		foreach(int i in left)
 		{
 			
 			List<int> tmp_adjacentObjects3 = new List<int>();
