@@ -72,7 +72,7 @@ public class NumberText
 		{
 			
 			GameObject letter = (GameObject)Object.Instantiate(staticvars.o);
-		    ((Component)letter.transform).renderer.material.color = Color.grey;
+		    letter.transform.renderer.material.color = Color.grey;
 			
 			//new text object
 			letters.Add(letter);
@@ -305,14 +305,14 @@ public class NumberText
 	{
 		Color highlighted = new Color(1, 1, 1, 1);
 		
-		((Component)Root.transform).renderer.material.color = highlighted;
+		Root.transform.renderer.material.color = highlighted;
 	}
 	
 	public void clearHighlight()
 	{
 		Color defaultColor = new Color(0.45f, 0.45f, 0.45f, 1);
 		
-		((Component)Root.transform).renderer.material.color = defaultColor;
+		Root.transform.renderer.material.color = defaultColor;
 	}
 	
 	//animated positional changes
@@ -458,9 +458,9 @@ public class NumberText
 		
 		Color c = new Color(0.45f, 0.45f, 0.45f, 1);
 		
-		((Component)Root.transform).renderer.material.color = c;
+		Root.transform.renderer.material.color = c;
 		
-		foreach(GameObject element in letters) ((Component)element.transform).renderer.material.color = c;
+		foreach(GameObject element in letters) element.transform.renderer.material.color = c;
 		
 		enabled = true;
 	}
@@ -470,9 +470,9 @@ public class NumberText
 		
 		Color c = new Color(0f, 0f, 0f, 0f);
 		
-		((Component)Root.transform).renderer.material.color = c;
+		Root.transform.renderer.material.color = c;
 		
-		foreach(GameObject element in letters) ((Component)element.transform).renderer.material.color = c;
+		foreach(GameObject element in letters) element.transform.renderer.material.color = c;
 		
 		enabled = false;
 	}
@@ -508,8 +508,8 @@ public class NumberText
 			foreach(GameObject element in letters)
 			{
 				
-				((Component)element.transform).renderer.material.color = Maths.lerpc(
-																						((Component)element.transform).renderer.material.color, 
+				element.transform.renderer.material.color = Maths.lerpc(
+																						element.transform.renderer.material.color, 
 																						clearColor, 
 																						blendSpeed * Time.deltaTime
 																					);
@@ -544,7 +544,7 @@ public class NumberText
 			}
 			
 			// Fading stops when the first letter reaches a fully clear colour.
-			if(((Component)letters[0].transform).renderer.material.color == clearColor)
+			if(letters[0].transform.renderer.material.color == clearColor)
 			{
 				
 				playParticle = false;

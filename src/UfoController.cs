@@ -50,7 +50,7 @@ public class UfoController
 		o.transform.renderer.material.color = grey;
 		
 		o.renderer.material.mainTexture = (Texture)Resources.Load("menuitems");
-		((Component)o.transform).renderer.material.shader = Shader.Find("Transparent/Diffuse");
+		o.transform.renderer.material.shader = Shader.Find("Transparent/Diffuse");
 		// Placed at the origin so the projector keeps its offset below the ufo once parented.
 		// Scaling o afterwards scales the beam with it.
 		o.transform.position = new Vector3(0,0,-1);
@@ -63,7 +63,7 @@ public class UfoController
 		projector.GetComponent<MeshFilter>().mesh.uv = strechedTexture;
 		projector.transform.localScale = new Vector3(128*staticvars.scaleFactorX/2, 768*staticvars.scaleFactorY, 100);
 		projector.renderer.material.mainTexture = (Texture)Resources.Load("rayoflight");
-		((Component)projector.transform).renderer.material.shader = Shader.Find("Transparent/Diffuse");
+		projector.transform.renderer.material.shader = Shader.Find("Transparent/Diffuse");
 		projector.transform.renderer.material.color = grey;
 		
 		projector.transform.parent = o.transform;

@@ -131,7 +131,7 @@ public class gameplay : MonoBehaviour
     private static AudioClip youwinSound = (AudioClip)Resources.Load("sounds/win_level");
     private static AudioClip youloseSound = (AudioClip)Resources.Load("sounds/fail_level");
     private static AudioClip clickSound = (AudioClip)Resources.Load("sounds/push_muzzy");
-    private static AudioClip pushSound = pushSound = (AudioClip)Resources.Load("sounds/push_muzzy");
+    private static AudioClip pushSound = (AudioClip)Resources.Load("sounds/push_muzzy");
     private static AudioClip fallSound = (AudioClip)Resources.Load("sounds/drop_muzzy");
     private static AudioClip swapSound = (AudioClip)Resources.Load("sounds/swap_muzzy");
     private static AudioClip ufoSound = (AudioClip)Resources.Load("sounds/ufo");
@@ -1712,7 +1712,7 @@ public class gameplay : MonoBehaviour
                             }
                             print("ms:" + time);
                             // Same score formula as count(), saved once on the tap.
-                            score = (((int)System.Math.Round((decimal)(3600 - time) / (decimal)(999 - movesUsed)))) + gameplayScore;
+                            score = (int)System.Math.Round((decimal)(3600 - time) / (decimal)(999 - movesUsed)) + gameplayScore;
                             staticvars.saveArcadeScore(score);
                         }
                     }
@@ -1806,7 +1806,7 @@ public class gameplay : MonoBehaviour
                     }
                     print("ms:" + time);
                     // Same score formula as count().
-                    score = (((int)System.Math.Round((decimal)(3600 - time) / (decimal)(999 - movesUsed)))) + gameplayScore;
+                    score = (int)System.Math.Round((decimal)(3600 - time) / (decimal)(999 - movesUsed)) + gameplayScore;
                     staticvars.saveArcadeScore(score);
                 }
             }
@@ -2551,7 +2551,7 @@ public class gameplay : MonoBehaviour
             time = Mathf.RoundToInt(Seconds);
         }
 
-        score = (((int)System.Math.Round((decimal)(3600 - time) / (decimal)(999 - movesUsed)))) + gameplayScore;
+        score = (int)System.Math.Round((decimal)(3600 - time) / (decimal)(999 - movesUsed)) + gameplayScore;
 
         if (staticvars.getArcadeScore() + tempScoreCounter < score)
         {

@@ -119,7 +119,7 @@ public class mainmenu : MonoBehaviour {
 		DontDestroyOnLoad(InAppManager.UnibillHandler);
 
 		// Amazon builds replace the store product ids before any purchase can start.
-		if ((staticvars.platform == staticvars.PLATFORM_AMAZON))
+		if (staticvars.platform == staticvars.PLATFORM_AMAZON)
 		{
 			InAppManager.product10Hints = "com.quarerel.movethemuzzy.10hints";
 			InAppManager.product25Hints = "com.quarerel.movethemuzzy.25hints";
@@ -641,7 +641,7 @@ public class mainmenu : MonoBehaviour {
 		/// check possition on 3d marking line
 		mousePos.z = 1;
 		pos = Camera.main.ScreenToWorldPoint(mousePos);
-		if ((Input.GetMouseButtonDown(0)))
+		if (Input.GetMouseButtonDown(0))
 		{	
 			// A second down while mouseDown is still set marks a hold. mouseDown stays set when
 			// the previous press was not consumed, as happens while a panel keeps gamePaused true.
@@ -652,7 +652,7 @@ public class mainmenu : MonoBehaviour {
 			mouseDown = true;
 		}
 		
-		if ((Input.GetMouseButtonUp(0)))
+		if (Input.GetMouseButtonUp(0))
 		{	
 			
 			if (mouseDown)
@@ -704,9 +704,8 @@ public class mainmenu : MonoBehaviour {
 	{
 		if (staticvars.platform == staticvars.PLATFORM_AMAZON)
 		{
-			// The score is truncated to whole points, going float to int to long; "1" is the
-			// GameCircle leaderboard id.
-			GameCircle.submitScore("1", (long)(int)staticvars.getArcadeScore() );
+			// The score is truncated to whole points; "1" is the GameCircle leaderboard id.
+			GameCircle.submitScore("1", (int)staticvars.getArcadeScore() );
 			GameCircle.showLeaderboardsOverlay();
 		}
 		else if (staticvars.platform == staticvars.PLATFORM_ANDROID)

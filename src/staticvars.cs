@@ -613,52 +613,52 @@ public class staticvars : MonoBehaviour
 		}
 		if(level == 1)
 		{
-			PlayerPrefs.SetFloat("Score1",(float)sc);
+			PlayerPrefs.SetFloat("Score1",sc);
 			
 		}
 		if(level == 2)
 		{
-			PlayerPrefs.SetFloat("Score2",(float)sc);
+			PlayerPrefs.SetFloat("Score2",sc);
 			
 		}
 		if(level == 3)
 		{
-			PlayerPrefs.SetFloat("Score3",(float)sc);
+			PlayerPrefs.SetFloat("Score3",sc);
 			
 		}
 		if(level == 4)
 		{
-			PlayerPrefs.SetFloat("Score4",(float)sc);
+			PlayerPrefs.SetFloat("Score4",sc);
 			
 		}
 		if(level == 5)
 		{
-			PlayerPrefs.SetFloat("Score5",(float)sc);
+			PlayerPrefs.SetFloat("Score5",sc);
 			
 		}
 		if(level == 6)
 		{
-			PlayerPrefs.SetFloat("Score6",(float)sc);
+			PlayerPrefs.SetFloat("Score6",sc);
 			
 		}
 		if(level == 7)
 		{
-			PlayerPrefs.SetFloat("Score7",(float)sc);
+			PlayerPrefs.SetFloat("Score7",sc);
 			
 		}
 		if(level == 8)
 		{
-			PlayerPrefs.SetFloat("Score8",(float)sc);
+			PlayerPrefs.SetFloat("Score8",sc);
 			
 		}
 		if(level == 9)
 		{
-			PlayerPrefs.SetFloat("Score9",(float)sc);
+			PlayerPrefs.SetFloat("Score9",sc);
 			
 		}
 		if(level == 10)
 		{
-			PlayerPrefs.SetFloat("Score10",(float)sc);
+			PlayerPrefs.SetFloat("Score10",sc);
 			
 		}
 	}
@@ -669,7 +669,7 @@ public class staticvars : MonoBehaviour
 		{
 			sc = 999999;
 		}
-		PlayerPrefs.SetFloat("arcadeScore",(float)sc);
+		PlayerPrefs.SetFloat("arcadeScore",sc);
 	}
 	
 	public static float getArcadeScore()
