@@ -43,12 +43,6 @@ public class AI : MonoBehaviour {
 			if(staticvars.clickableObjects[i].getTextureName()!="empty"){
 				j=checkForPriority(i);
 			}
-			int max=-999;
-			foreach(int q in j){
-				if(q>max){
-					max=q;
-				}
-			}
 			h.Add(j.Max());
 		}
 		// IndexOf returns the first maximum, so ties go to the lowest cell index.
@@ -78,17 +72,16 @@ public class AI : MonoBehaviour {
 			// randomMove gives a one-hot direction in slots 0 to 3 and the cell in slot 4.
 			int[] k = randomMove();
 			int y = k[4];
-			int[] temp = new int[]{k[0],k[1],k[2],k[3]};
-			if(temp[0]==1){
+			if(k[0]==1){
 				finalMove[1] = y+1;
 			}
-			if(temp[1]==1){
+			if(k[1]==1){
 				finalMove[1] = y-1;
 			}
-			if(temp[2]==1){
+			if(k[2]==1){
 				finalMove[1] = y+7;
 			}
-			if(temp[3]==1){
+			if(k[3]==1){
 				finalMove[1] = y-7;
 			}
 			finalMove[0] = y;
@@ -214,7 +207,6 @@ public class AI : MonoBehaviour {
 
 		if (maxR > 0) {
 			stop = false;
-			int maxStep=0;
 			for(int r = 1 ; r < maxR+1; r++){
 				current = map[index+r];
 				int direct= checkConnectionsY(index+r,map[index]);
@@ -250,7 +242,6 @@ public class AI : MonoBehaviour {
 				}
 
 				if(gravityStop){break;}
-				maxStep++;
 				// A vertical run of two or more of this colour through the target makes a line of
 				// three, so it is scored and the walk stops.
 				if(direct>1){scoreR+=direct;break;}
@@ -299,7 +290,6 @@ public class AI : MonoBehaviour {
 
 		if (maxL > 0) {
 			stop = false;
-			int maxStep=0;
 			for(int r = 1 ; r < maxL+1; r++){
 				current = map[index-r];
 				int direct=checkConnectionsY(index-r,map[index]);
@@ -334,7 +324,6 @@ public class AI : MonoBehaviour {
 				}
 
 				if(gravityStop){break;}
-				maxStep++;
 				if(direct>1){scoreL+=direct;break;}
 				if (current == map [index] && penalties[1]!=0) {
 					stop=true;
@@ -377,12 +366,10 @@ public class AI : MonoBehaviour {
 		// Downward moves use the horizontal run at each target and have no fall check.
 		if (maxD > 0) {
 			stop = false;
-			int maxStep=0;
 			for(int r = 1 ; r < maxD+1; r++){
 				current = map[index+r*7];
 				val = map [index];
 				int direct=checkConnectionsX(index+r*7,map[index]);
-				maxStep++;
 				if (current == map [index] && penalties[2]!=0) {
 					stop=true;
 					scoreD+=1;
@@ -426,7 +413,6 @@ public class AI : MonoBehaviour {
 
 		if (maxU > 0) {
 			stop = false;
-			int maxStep=0;
 			// Moving up into an empty cell is ruled out.
 			int current2=map[index-7];
 			val = map[index];
@@ -436,7 +422,6 @@ public class AI : MonoBehaviour {
 				for(int r = 1 ; r < maxU+1; r++){
 					current = map[index-r*7];
 					int direct=checkConnectionsX(index-r*7,map[index]);
-					maxStep++;
 					if (current == map [index] && penalties[3]!=0) {
 						stop=true;
 						scoreU+=1;
@@ -762,7 +747,6 @@ public class AI : MonoBehaviour {
 		if(color==5){countAfter = getIndigoCount(map)-(count+1);}
 		if(color==6){countAfter = getWhiteCount(map)-(count+1);}
 		if(count>0 && countAfter>0 && countAfter<3){
-			count=-9999;
 			return true;
 		}
 		return false;

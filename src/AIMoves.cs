@@ -11,13 +11,11 @@ public class AIMoves : MonoBehaviour {
 
 
 		int[] map=AI.createTestArray();
-		int tm = i2;
-		int tm2 = i1;
-		map[tm]=staticvars.clickableObjects[tm2].getTextureIndex();
-		map[tm2]=staticvars.clickableObjects[tm].getTextureIndex();
+		map[i2]=staticvars.clickableObjects[i1].getTextureIndex();
+		map[i1]=staticvars.clickableObjects[i2].getTextureIndex();
 		// Each call clears once and runs one fall pass, so this loops until nothing moves.
-		while(playMoves(tm,ref map)){}
-		while(playMoves(tm2,ref map)){}
+		while(playMoves(i2,ref map)){}
+		while(playMoves(i1,ref map)){}
 		print ("object sum:"+objectSum(map));
 		return objectSum(map);
 	}
@@ -94,8 +92,7 @@ public class AIMoves : MonoBehaviour {
 		if(anyDestroy){
 			map[index1]=0;
 		}
-		bool gravity=testForGravity (ref map);
-		return gravity;
+		return testForGravity (ref map);
 	}
 	static int objectSum(int[] map){
 		int blueCount = 0; 

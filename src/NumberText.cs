@@ -265,30 +265,22 @@ public class NumberText
 	
 	public float getScaleX()
 	{
-		float x = Root.transform.localScale[0];
-		
-		return x/2;
+		return Root.transform.localScale[0]/2;
 	}
 	
 	public float getScaleY()
 	{
-		float x = Root.transform.localScale[1];
-		
-		return x/2;
+		return Root.transform.localScale[1]/2;
 	}
 	
 	public float getX()
 	{
-		float x = Root.transform.position[0];
-		
-		return x;
+		return Root.transform.position[0];
 	}
 	
 	public float getY()
 	{
-		float x = Root.transform.position[1];
-		
-		return x;
+		return Root.transform.position[1];
 	}
 	
 	public float getGlobalScaleX()
@@ -366,8 +358,7 @@ public class NumberText
 	
 	public Vector3 getPos()
 	{
-		Vector3 pos = Root.transform.position;
-		return pos;
+		return Root.transform.position;
 	}
 	
 	/// <summary>
@@ -480,10 +471,6 @@ public class NumberText
 	
 	public void setTextCenter(Vector3 pos)
 	{
-		
-		float temp_count = 0;
-		foreach(GameObject element in letters)
-		temp_count += element.transform.localScale[0];
 		
 		Root.transform.position = new Vector3(pos[0]+getScaleX(),pos[1],pos[2]);
 		

@@ -76,8 +76,6 @@ public class arcademenu : MonoBehaviour
         optionsMenu.setUV(staticvars.OPTIONS_MENU);
         buttons.Add(optionsMenu);
 
-        Vector3 tmpPivot = new Vector3(-200 * staticvars.scaleFactorX,789 * staticvars.scaleFactorY,1);
-
         xMenu = new Button3d(new Vector3(210 * staticvars.scaleFactorX, 210 * staticvars.scaleFactorX, -2f));
         xMenu.setUV(staticvars.X);
         buttons.Add(xMenu);
@@ -354,7 +352,7 @@ public class arcademenu : MonoBehaviour
                     // played mark. Levels above lastLevel get the lock. The level at lastLevel
                     // gets neither.
                     if (tmpLevel - 1 < lastLevel && PlayerPrefs.GetInt("levelTime" + (tmpLevel - 1)) > 0) {
-                        Button3d tmpPlayed = new Button3d(staticvars.LEVEL_PLAYED, new Vector3(x * 120 * staticvars.scaleFactorX + Screen.width * t, -i * 80 * staticvars.scaleFactorX + 250 * staticvars.scaleFactorX, -1f));
+                        new Button3d(staticvars.LEVEL_PLAYED, new Vector3(x * 120 * staticvars.scaleFactorX + Screen.width * t, -i * 80 * staticvars.scaleFactorX + 250 * staticvars.scaleFactorX, -1f));
                     }
                     else if (tmpLevel - 1 > lastLevel)
                         new Button3d(new Vector3(x * 120 * staticvars.scaleFactorX + Screen.width * t, -i * 80 * staticvars.scaleFactorX + 250 * staticvars.scaleFactorX, -1), staticvars.LEVEL_LOCKED);

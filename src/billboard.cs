@@ -89,22 +89,18 @@ public class billboard
 	/// The mesh spans -0.5 to 0.5, so half the scale is the distance from the centre to an edge.
 	/// </summary>
 	public float getScaleX() {
-		float scaleX = o.transform.lossyScale[0];
-		return scaleX/2;
+		return o.transform.lossyScale[0]/2;
 	}
 		
 	public float getScaleY() {
-		float scaleY = o.transform.lossyScale[1];
-		return scaleY/2;
+		return o.transform.lossyScale[1]/2;
 	}
 	
 	public float getX() {
-		float x = o.transform.position[0];
-		return x;
+		return o.transform.position[0];
 	}
 	
 	public float getY() {
-		float y = o.transform.position[1];
-		return y;
+		return o.transform.position[1];
 	}
 }

@@ -999,11 +999,10 @@ public class gameplay : MonoBehaviour
     {
         for (int i = 0; i < 49; i++)
         {
-            int index = i;
             int downIndex = 0;
             for (int n = 1; n < 7; n++)
             {
-                int newIndex = index + n * 7;
+                int newIndex = i + n * 7;
                 if (newIndex <= 48)
                 {
                     if ((staticvars.clickableObjects[i].tIndex != 0) && (staticvars.clickableObjects[newIndex].tIndex == 0))
@@ -1022,7 +1021,7 @@ public class gameplay : MonoBehaviour
             {            
                 clearHintList();
                 Box a = staticvars.clickableObjects[i]; Box b = staticvars.clickableObjects[downIndex];
-                int temp = i; int temp2 = staticvars.clickableObjects.IndexOf(b);
+                int bIndex = staticvars.clickableObjects.IndexOf(b);
                 Vector3 posA = a.o.transform.position; Vector3 posB = b.o.transform.position;
                 if (b.tIndex == 0)
                 {
@@ -1040,7 +1039,7 @@ public class gameplay : MonoBehaviour
                 // clickableObjects is swapped at once, before the animation ends, so the list
                 // always reflects the logical board. objectsUpdating keeps input and match checks
                 // off until updateList is empty.
-                staticvars.clickableObjects[temp] = b; staticvars.clickableObjects[temp2] = a;
+                staticvars.clickableObjects[i] = b; staticvars.clickableObjects[bIndex] = a;
 
                 selectedObject = null;
                 clearHighlight();
@@ -2251,17 +2250,12 @@ public class gameplay : MonoBehaviour
         for (int i = 0; i < 49; i++)
         {
 
-            int value;
-            Box currentBox = staticvars.clickableObjects[i];
-                value = currentBox.tIndex;            
-            types[i] = value;
+            types[i] = staticvars.clickableObjects[i].tIndex;
         } 
-        int counter= 0;
         bool found = false;
         float darkness = 0f;
         foreach (int i in one)
         {
-            counter++;            
             if(types[i] != 0)
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
@@ -2282,11 +2276,9 @@ public class gameplay : MonoBehaviour
             shadows[6].transform.renderer.material.color = new Color(0,0,0,0);
         }
 
-        counter = 0;
         found = false;
         foreach (int i in two)
         {
-            counter++;            
             if(types[i] != 0)
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
@@ -2308,11 +2300,9 @@ public class gameplay : MonoBehaviour
             shadows[5].transform.renderer.material.color = new Color(0, 0, 0, 0); 
         }
 
-        counter = 0;
         found = false;
         foreach (int i in three)
         {
-            counter++;            
             if(types[i] != 0)
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
@@ -2334,11 +2324,9 @@ public class gameplay : MonoBehaviour
         }
 
         
-        counter = 0;
         found = false;
         foreach (int i in four)
         {
-            counter++;            
             if(types[i] != 0)
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
@@ -2359,11 +2347,9 @@ public class gameplay : MonoBehaviour
             shadows[3].transform.renderer.material.color = new Color(0, 0, 0, 0); 
         }
 
-        counter = 0;
         found = false;
         foreach (int i in five)
         {
-            counter++;            
             if(types[i] != 0)
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
@@ -2385,11 +2371,9 @@ public class gameplay : MonoBehaviour
 
         }
 
-        counter = 0;
         found = false;
         foreach (int i in six)
         {
-            counter++;            
             if(types[i] != 0)
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)
@@ -2411,11 +2395,9 @@ public class gameplay : MonoBehaviour
             shadows[1].transform.renderer.material.color = new Color(0, 0, 0, 0); 
         }
 
-        counter = 0;
         found = false;
         foreach (int i in seven)
         {
-            counter++;            
             if(types[i] != 0)
             {
                 if (staticvars.clickableObjects[i].o.transform.position.x != -2000)

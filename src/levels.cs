@@ -43,11 +43,7 @@ public class levels : MonoBehaviour
 	public static int getArcadeLevel()
 	{	
 		// An unset key reads as 0, so a new player starts at the first entry of levelNames.
-		int level = PlayerPrefs.GetInt("arcadeLevel");
-		
-	
-		
-		return level;
+		return PlayerPrefs.GetInt("arcadeLevel");
 	}
 	
 	public static int getPuzzleLevel()

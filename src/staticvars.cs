@@ -289,8 +289,7 @@ public class staticvars : MonoBehaviour
 		{
 			PlayerPrefs.SetFloat("MusicVolume",1.00f);
 		}
-		float volume = PlayerPrefs.GetFloat("MusicVolume");
-		return volume;
+		return PlayerPrefs.GetFloat("MusicVolume");
 		
 	}
 	
@@ -316,8 +315,7 @@ public class staticvars : MonoBehaviour
 		{
 			PlayerPrefs.SetFloat("SFXVolume",1.00f);
 		}
-		float volume = PlayerPrefs.GetFloat("SFXVolume");
-		return volume;
+		return PlayerPrefs.GetFloat("SFXVolume");
 		
 	}
 	
@@ -522,7 +520,6 @@ public class staticvars : MonoBehaviour
 	/// </summary>
 	public static float  getLevelScore(int level)
 	{
-		int temp=0;
 			if(level == 1)
 			{
 				return PlayerPrefs.GetFloat("Score1");
@@ -574,7 +571,7 @@ public class staticvars : MonoBehaviour
 				
 			}
 		
-		return temp;
+		return 0;
 	}
 	
 	public static float[] getLevelScoreArray()
