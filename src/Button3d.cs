@@ -72,12 +72,12 @@ public class Button3d
 
 	public void highlightGameplay()
 	{
-		if (uv >= 60 && uv <= 66 && uv % 2 == 0) map(uv + 1);
+		if (uv >= staticvars.MENU_OPTIONS_BUTTON && uv <= staticvars.HINT_BUTTON && uv % 2 == 0) map(uv + 1);
 	}
 
 	public void clearHighlightGameplay()
 	{
-		if (uv >= 60 && uv <= 66) map(uv);
+		if (uv >= staticvars.MENU_OPTIONS_BUTTON && uv <= staticvars.HINT_BUTTON) map(uv);
 	}
 
 	public void setHelp1UV() { setUV(staticvars.HELP_PANEL1); }

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.ComponentModel;
-#if UNITY_ANDROID
-#endif
 
 public enum TapjoyDisplayAdSize
 {
